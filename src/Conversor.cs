@@ -406,7 +406,7 @@ public class Conversor : MonoBehaviour
         if(uni == 5) //ft3 a bbl
             b = res / 5.615;
         if(uni == 6) //ft3 a l
-            b = res * 28.3068;
+            b = res * 28.3168;
 
         if(uni == 7) //bbl a m3
             b = res * 0.1589873;
@@ -417,7 +417,7 @@ public class Conversor : MonoBehaviour
         if(uni == 10) //l a m3
             b = res / 1000;
         if(uni == 11) //l a ft3
-            b = res / 28.30682;
+            b = res / 28.3168;
         if(uni == 12) //l a bbl
             b = res / 158.9873;
     }
@@ -666,7 +666,7 @@ public class Conversor : MonoBehaviour
     }
 
     /// <summary>
-    /// Pairs are built from per-KJ/kg factors, namely 1000, 0.429923 and 58.236009. The target
+    /// Pairs are built from per-KJ/kg factors, namely 1000, 0.429923 and 10763.91. The target
     /// factor is divided by the source factor.
     /// </summary>
     public void Cal()
@@ -676,28 +676,28 @@ public class Conversor : MonoBehaviour
         if(uni == 2) //KJ/kg a BTU/lbm
             b = res * 0.429923;
         if(uni == 3) //KJ/kg a ft2/s2
-            b = res * 58.236009;
+            b = res * 10763.91;
 
         if(uni == 4) //m2/s2 a KJ/kg
             b = res / 1000;
         if(uni == 5) //m2/s2 a BTU/lbm
             b = res * 0.429923 / 1000;
         if(uni == 6) //m2/s2 a ft2/s2
-            b = res * 58.236009 / 1000;
+            b = res * 10763.91 / 1000;
 
         if(uni == 7) // BTU/lbm a KJ/kg
             b = res / 0.429923;
         if(uni == 8) // BTU/lbm a m2/s2
             b = res * 1000 / 0.429923;
         if(uni == 9) // BTU/lbm a ft2/s2
-            b = res * 58.236009 / 0.429923;
+            b = res * 10763.91 / 0.429923;
 
         if(uni == 10) // ft2/s2 a KJ/kg
-            b = res / 58.236009;
+            b = res / 10763.91;
         if(uni == 11) // ft2/s2 a m2/s2
-            b = res * 1000 / 58.236009;
+            b = res * 1000 / 10763.91;
         if(uni == 12) // ft2/s2 a BTU/lbm
-            b = res * 0.429923 / 58.236009;
+            b = res * 0.429923 / 10763.91;
     }
 
     /// <summary>
@@ -881,7 +881,7 @@ public class Conversor : MonoBehaviour
         if(uni == 3) //W a kW
             b = res / 1000;
         if(uni == 4) //W a BTU/h
-            b = res * 3412.14;
+            b = res * 3.41214;
 
         if(uni == 5) //J/s a W
             b = res;
@@ -890,7 +890,7 @@ public class Conversor : MonoBehaviour
         if(uni == 7) //J/s a kW
             b = res / 1000;
         if(uni == 8) //J/s a BTU/h
-            b = res * 3412.14;
+            b = res * 3.41214;
 
         if(uni == 9) //hp a W
             b = res / 0.00134102;
@@ -899,7 +899,7 @@ public class Conversor : MonoBehaviour
         if(uni == 11) //hp a kW
             b = res * 0.001 / 0.00134102;
         if(uni == 12) //hp a BTU/h
-            b = res * 3412.14 / 0.00134102;
+            b = res * 3.41214 / 0.00134102;
 
         if(uni == 13) //kW a W
             b = res * 1000;
@@ -908,16 +908,16 @@ public class Conversor : MonoBehaviour
         if(uni == 15) //kW a hp
             b = res * 0.00134102 / 0.001;
         if(uni == 16) //kW a BTU/h
-            b = res * 3412.14 / 0.001;
+            b = res * 3.41214 / 0.001;
 
         if(uni == 17) //BTU/h a W
-            b = res / 3412.14;
+            b = res / 3.41214;
         if(uni == 18) //BTU/h a J/s
-            b = res / 3412.14;
+            b = res / 3.41214;
         if(uni == 19) //BTU/h a hp
-            b = res * 0.00134102 / 3412.14;
+            b = res * 0.00134102 / 3.41214;
         if(uni == 20) //BTU/h a kW
-            b = res * 0.001 / 3412.14;
+            b = res * 0.001 / 3.41214;
     }
 
     /// <summary>
