@@ -600,7 +600,7 @@ public class PVTYS: MonoBehaviour
             datoscuatro();
 
             // Inputs: d1 Rs, d2 Yg, d3 °API, d4 °F. Example: Rs 500, Yg 0.8, 30 °API, 200 °F gives
-            // b ≈ 5.50 and c ≈ 74.6.
+            // b ≈ 134.1 and c ≈ 2416.
             b = Mathf.Pow(d1 / d2, 0.83F) * Mathf.Pow(10, -0.0125F * d3 + 0.00091F * d4);
 
             c = 18.2 * (b - 1.4);
@@ -1411,7 +1411,7 @@ public class PVTYS: MonoBehaviour
 
             double mod = 90.7 * propseudo - 242.2 * Mathf.Pow((float)propseudo, 2) + 42.2 * Mathf.Pow((float)propseudo, 3);
 
-            double exponente = 1.18 + 2.82 * propseudo;
+            double exponente = 2.18 + 2.82 * propseudo;
             double funcion, adenominador, aDelta;
             // Starting reduced density, taken from the same expression with Z = 1.
             double e = 0.06125 / baux * auxDivid * propseudo * Mathf.Pow(2.718182f, -1.2F * Mathf.Pow(1 - (float)propseudo, 2));

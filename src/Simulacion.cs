@@ -16,7 +16,7 @@ public class Simulacion : MonoBehaviour
     /// value tested in Unadim and Unadimen (1 to 12).
     /// </summary>
     List<string> unaD = new List<string>() { "Correlaciones", "Profundidad", "Presión", "Área transversal x", "Volumen bruto", "Trans. Izquierda", "Trans. Derecha", "Acumulación", "Diagonal Principal",
-                                             "G.P. Celda 1", "G.P. Celda 2 a n-1", "G.P. Celda n", "RHS (b)"};
+                                             "G.P. Celda 1", "G.P. Celda n", "G.P. Celda 2 a n-1", "RHS (b)"};
     List<string> dosD = new List<string>() { "Correlaciones", "Profundidad", "Presión", "Área transversal x", "Área transversal y", "Volumen bruto", "Trans. Izquierda", "Trans. Adelante", 
                                             "Trans. Atras", "Trans. Derecha","Acumulación", "Diagonal Principal", "Gradiente de potencial", "RHS (b)" };
     List<string> tresD = new List<string>() { "Correlaciones", "Presión", "Área transversal x", "Área transversal y", "Volumen bruto", "Trans. Abajo", "Trans. Izquierda", "Trans. Adelante",

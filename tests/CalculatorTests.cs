@@ -1,0 +1,127 @@
+using System.Linq;
+using Xunit;
+
+public class CalculatorTests
+{
+    static string Line(Screen screen, string field) =>
+        screen.Show().Split('\n').Single(line => line.StartsWith(field + ": "))[(field.Length + 2)..];
+
+    static double Result(Screen screen) => double.Parse(Line(screen, "Resultado"));
+
+    static Screen Calculate(string script, int property, int correlation, params string[] inputs) =>
+        Screen.Open(script, [$"Dropdown_IndexChanged={property}", $"Variable_Dropdown={correlation}", "Botonaceptar",
+            .. inputs.Select((value, i) => $"c{i + 1}={value}"), "Botonconvertir"]);
+
+    [Fact]
+    public void PVTYSShowsTheRowsAndStandingBubblePressure()
+    {
+        var screen = Calculate("PVTYS", 1, 1, "500", "0.8", "30", "200");
+        var shown = screen.Show();
+        Assert.Contains("active: a1 a2 a3 a4\nhidden: a5 a6", shown);
+        Assert.Contains("z1: Ingrese la Rs o RGA", shown);
+        Assert.Contains("u7: lb/in^2", shown);
+        Assert.Equal(2416, Result(screen), 1.0);
+    }
+
+    [Fact]
+    public void PVTYBSShowsBealViscosityWithEightDecimals()
+    {
+        var shown = Calculate("PVTYBS", 4, 1, "1", "3000", "2000").Show();
+        Assert.Contains("active: a1 a2 a3\nhidden: a4 a5", shown);
+        Assert.Contains("u7: cP", shown);
+        Assert.Contains("Resultado: 1.06200000", shown);
+    }
+
+    [Fact]
+    public void SimulacionShowsThePressureAtDepth()
+    {
+        var shown = Calculate("Simulacion", 1, 2, "3000", "62.4", "1000", "1100").Show();
+        Assert.Contains("active: a1 a2 a3 a4\nhidden: a5 a6 a7 a8", shown);
+        Assert.Contains("u7: psia", shown);
+        Assert.Contains("Resultado: 3043.3333", shown);
+    }
+
+    [Fact]
+    public void BackKeyLoadsCorrelaciones()
+    {
+        foreach (var script in new[] { "PVTYS", "PVTYBS", "Simulacion" })
+            Assert.Contains("scene: Correlaciones", Screen.Open(script, "Escape").Show());
+    }
+
+    [Theory]
+    [InlineData("30", 2700.1255)]  // 30 °API and below: 56.18, 0.84246, 10.393
+    [InlineData("31", 2479.5370)]  // above 30 °API: 27.624, 0.914328, 11.172
+    public void VazquezBeggsSwitchesCoefficientsAt30API(string api, double expected)
+    {
+        // A separator at 114.7 psia leaves the gas gravity as it is.
+        var screen = Calculate("PVTYS", 1, 3, "500", "0.8", api, "200", "114.7", "80");
+        Assert.Equal(expected, Result(screen), 0.01);
+    }
+
+    [Theory]
+    [InlineData("30", 2517.6883)]  // (63.506 - API) / 0.0996
+    [InlineData("50", 1444.7425)]  // (1048.33 / API)^1.6736
+    public void LasaterUsesTheMolecularWeightOfItsAPIRange(string api, double expected)
+    {
+        var screen = Calculate("PVTYS", 1, 2, "500", "0.8", api, "200");
+        Assert.Equal(expected, Result(screen), 0.01);
+    }
+
+    [Theory]
+    [InlineData("49", 10.1131)]
+    [InlineData("50", 8.8376)]
+    public void OilSurfaceTensionSwitchesFitAtRs50(string rs, double expected)
+    {
+        var screen = Calculate("PVTYS", 6, 1, "20", "30", rs);
+        Assert.Equal(expected, Result(screen), 0.001);
+    }
+
+    [Fact]
+    public void ZFactorCorrelationsAgreeAtPpr2Tpr1_5()
+    {
+        // Dranchuk & Abou-Kassem, Hall-Yarborough and Papay.
+        foreach (var correlation in new[] { 1, 2, 3 })
+            Assert.InRange(Result(Calculate("PVTYS", 10, correlation, "2", "1.5")), 0.815, 0.83);
+    }
+
+    static Screen GravityCell(string label, params string[] inputs)
+    {
+        var options = Line(Screen.Open("Simulacion", "Dropdown_IndexChanged=1"), "unidades").Split(" | ");
+        return Calculate("Simulacion", 1, System.Array.IndexOf(options, label), inputs);
+    }
+
+    [Fact]
+    public void SimulacionGravityCellsMatchTheirListEntries()
+    {
+        var interior = GravityCell("G.P. Celda 2 a n-1", "2", "3", "62.4", "1010", "1000", "990");
+        Assert.Contains("active: a1 a2 a3 a4 a5 a6\nhidden: a7 a8", interior.Show());
+        Assert.Equal("Ingrese la Tx(i+1/2)", Line(interior, "z2"));
+        Assert.Equal(-4.3333, Result(interior), 0.0001);
+
+        var last = GravityCell("G.P. Celda n", "2", "72", "1010", "1000", "5");
+        Assert.Contains("active: a1 a2 a3 a4 a5\nhidden: a6 a7 a8", last.Show());
+        Assert.Equal("Ingrese la D (n)", Line(last, "z3"));
+        Assert.Equal(-15, Result(last), 0.0001);
+    }
+
+    [Fact]
+    public void EmptyInputThrowsAndLeavesTheResult()
+    {
+        var screen = Calculate("PVTYS", 1, 1, "500", "0.8", "30", "200");
+        var before = Line(screen, "Resultado");
+        screen.Step("c4=");
+        screen.Step("Botonconvertir");
+        Assert.StartsWith("FormatException:", Assert.Single(screen.Log));
+        Assert.Equal(before, Line(screen, "Resultado"));
+    }
+
+    [Fact]
+    public void PropertyZeroClearsTheCorrelationsAndShowsThePreviousResult()
+    {
+        var screen = Calculate("PVTYBS", 4, 1, "1", "3000", "2000");
+        screen.Step("Dropdown_IndexChanged=0");
+        screen.Step("Botonconvertir");
+        Assert.DoesNotContain("unidades:", screen.Show());
+        Assert.Equal("1.06200000", Line(screen, "Resultado"));
+    }
+}
