@@ -49,19 +49,15 @@ public class Screen
             .ToDictionary(f => f.Name);
         foreach (var field in fields.Values)
         {
-            object made = field.FieldType == typeof(GameObject) ? NewGameObject(field.Name)
-                : field.FieldType == typeof(Text) || field.FieldType == typeof(Dropdown) || field.FieldType == typeof(Animator)
-                ? Activator.CreateInstance(field.FieldType) : null;
-            if (made != null)
-                field.SetValue(script, made);
+            if (field.FieldType == typeof(GameObject))
+            {
+                var gameObject = new GameObject(field.Name);
+                gameObject.AddComponent<Text>();
+                field.SetValue(script, gameObject);
+            }
+            else if (field.FieldType == typeof(Text) || field.FieldType == typeof(Dropdown) || field.FieldType == typeof(Animator))
+                field.SetValue(script, Activator.CreateInstance(field.FieldType));
         }
-    }
-
-    static GameObject NewGameObject(string name)
-    {
-        var gameObject = new GameObject(name);
-        gameObject.AddComponent<Text>();
-        return gameObject;
     }
 
     bool IsFieldStep(string step) => fields.ContainsKey(step.Split('=')[0]);
