@@ -268,15 +268,15 @@ public class Conversor : MonoBehaviour
         }
 
         // var selects which conversion method Botonconvertir calls. Index 0 stores 0, so no method
-        // runs.
+        // runs. The units list shows its placeholder again, so uni goes back to 0 too.
         var = Index;
+        uni = 0;
         Index = 0;       
     }
 
     public void Variable_Dropdown(int valor)
     {
-        // uni keeps its last value until the units dropdown reports a new one. Changing the
-        // property alone does not reset it.
+        // uni keeps its value until the units dropdown reports a new one or the property changes.
         uni = valor;
         valor = 0;
     }
@@ -313,12 +313,12 @@ public class Conversor : MonoBehaviour
     {
         // double.Parse reads the current culture's number format. It throws a FormatException on
         // empty text, such as right after Limpiar, or on text like a lone separator. When it
-        // throws, Resultado is left unchanged.
+        // throws, Resultado is left empty.
+        Resultado.text = "";
         res = double.Parse(Dato.text);
 
-        // Only values 1–16 of var and 1–N of the selected list's uni assign b. If either is 0 or
-        // out of range, b keeps the previous conversion, and that old value is what gets
-        // displayed.
+        // Only values 1–16 of var and 1–N of the selected list's uni assign b. If either is 0, b
+        // keeps the previous conversion, so nothing is displayed.
         if(var == 1)
             Temp();
         if(var == 2)
@@ -355,7 +355,8 @@ public class Conversor : MonoBehaviour
         // "f4" always prints four decimals with rounding. For example, 2.5 becomes "2.5000" and
         // 1/3 becomes "0.3333", using the current culture's decimal separator.
         string x = b.ToString("f4");
-        Resultado.text = x;
+        if (var != 0 && uni != 0)
+            Resultado.text = x;
     }
 
     //Convertir
@@ -522,7 +523,7 @@ public class Conversor : MonoBehaviour
         if(uni == 10) //kg/cm2 a kPa
             b = res / 0.010197162131754256;
         if(uni == 11) //kg/cm2 a atm
-            b = res / 0.967841;
+            b = res * 0.967841;
         if(uni == 12) //kg/cm2 a mmHg
             b = res * 735.559121;
 
@@ -531,7 +532,7 @@ public class Conversor : MonoBehaviour
         if(uni == 14) //atm a kPa
             b = res * 101.325;
         if(uni == 15) //atm a kg/cm2
-            b = res * 0.967841;
+            b = res / 0.967841;
         if(uni == 16) //atm a mmHg
             b = res * 760;
 

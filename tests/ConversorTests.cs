@@ -50,6 +50,8 @@ public class ConversorTests
     [InlineData(13, 4, "3.4121")]     // W > BTU/h
     [InlineData(2, 6, "28.3168")]     // ft3 > litros
     [InlineData(9, 3, "10763.9100")]  // KJ/kg > ft2/s2
+    [InlineData(5, 11, "0.9678")]     // kg/cm2 > atm
+    [InlineData(5, 15, "1.0332")]     // atm > kg/cm2
     public void FactorsAgreeWithTheFileOwnUnits(int property, int pair, string expected)
     {
         Assert.Contains("Resultado: " + expected, Convert(property, pair, "1").Show());
