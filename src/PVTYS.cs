@@ -615,14 +615,14 @@ public class PVTYS: MonoBehaviour
             // Oil specific gravity from °API. Example: 35 °API gives 141.5/166.5 ≈ 0.8498.
             aux1 = (141.5 / (131.5 + d3));
 
-            // b is assigned only for °API in (14.9, 40.1) or (40, 55.1). Outside both, it keeps
-            // its earlier value. Between 40 and 40.1 the second formula wins.
-            if (d3 > 14.9 && d3 < 40.1)
+            // The first fit is used below 40.1 °API and the second above 40. Between 40 and 40.1
+            // the second formula wins.
+            if (d3 < 40.1)
             {
                 b = (63.506 - d3) / 0.0996;
             }
 
-            if (d3 > 40 && d3 < 55.1)
+            if (d3 > 40)
             {
                 b = Mathf.Pow(1048.33f / d3, 1.6736f);
             }
@@ -644,8 +644,8 @@ public class PVTYS: MonoBehaviour
             datosseis();
 
             // The coefficient set switches at 30 °API.
-            if (  d3  > 30 ) { aux1 = 27.624000549316406; aux2 = 0.9143279790878296; aux3= 11.17199993133545;}
-            else { aux1 = 56.18000030517578; aux2 = 0.8424599766731262; aux3 = 10.392999649047852; }
+            if (  d3  > 30 ) { aux1 = 56.18000030517578; aux2 = 0.8424599766731262; aux3 = 10.392999649047852; }
+            else { aux1 = 27.624000549316406; aux2 = 0.9143279790878296; aux3= 11.17199993133545;}
 
             // Gas gravity corrected to the separator. At a separator pressure of 114.7 the log
             // term is 0, so aux4 equals Yg.
@@ -917,7 +917,7 @@ public class PVTYS: MonoBehaviour
 
 
             // log10 of this group is taken below, so it must be positive.
-            aux2 = d1 * Mathf.Pow((d2 / (float)(aux1)), 0.526f) + 0.986 * d4;
+            aux2 = d1 * Mathf.Pow((d2 / (float)(aux1)), 0.526f) + 0.968 * d4;
 
             c = 1f + Mathf.Pow(10, -6.58511F + 2.9139F * Mathf.Log10((float)aux2) - 0.27683F * Mathf.Pow(Mathf.Log10((float)aux2), 2));
         }
@@ -1039,7 +1039,7 @@ public class PVTYS: MonoBehaviour
             // Only the first two fields are read: d1 Rs and d2 the dead-oil viscosity.
             aux1 = 10.715 * Mathf.Pow(d1+100,-0.515f);
 
-            b = 5.44 * Mathf.Pow(d2+150,-0.338f);
+            b = 5.44 * Mathf.Pow(d1+150,-0.338f);
 
             c = aux1 * Mathf.Pow(d2,(float)b);
         }
@@ -1050,8 +1050,8 @@ public class PVTYS: MonoBehaviour
 
             datosdos();
 
-            aux1 = 0.2F * Mathf.Pow(10, (2.2F * Mathf.Pow(10, -7) * d1 - 7.4F * Mathf.Pow(10, -4) * d1)) + 0.8F * Mathf.Pow(10, -0.00081F * d1);
-            b = 0.65 / (Mathf.Pow(10, 8.62F * Mathf.Pow(10, -5)) * d1) + 0.25F / (Mathf.Pow(10, 1.10f * Mathf.Pow(10, -3)) * d1) + 0.062f / (Mathf.Pow(10, 3.74f * Mathf.Pow(10, -3)) * d1);
+            aux1 = 0.2F * Mathf.Pow(10, (2.2F * Mathf.Pow(10, -7) * d1 * d1 - 7.4F * Mathf.Pow(10, -4) * d1)) + 0.8F * Mathf.Pow(10, -0.00081F * d1);
+            b = 0.65 / Mathf.Pow(10, 8.62F * Mathf.Pow(10, -5) * d1) + 0.25F / Mathf.Pow(10, 1.10f * Mathf.Pow(10, -3) * d1) + 0.062f / Mathf.Pow(10, 3.74f * Mathf.Pow(10, -3) * d1);
             c = aux1 * Mathf.Pow(d2,(float)b);
 
 
@@ -1103,7 +1103,7 @@ public class PVTYS: MonoBehaviour
             // Inputs: d1 temperature in °C, d2 °API, d3 Rs in m³/m³.
             aux1 = 1.11591 - 0.00305 * d1;
 
-            aux2 = aux1 * (30.085 - 0.259 * d2);
+            aux2 = aux1 * (38.085 - 0.259 * d2);
 
             // Below 50 m³/m³ of Rs, one fit is used; from 50 up, the other.
             if ( d3 < 50 )
@@ -1409,7 +1409,7 @@ public class PVTYS: MonoBehaviour
 
             double a = 14.76 * propseudo - 9.76 * Mathf.Pow((float)propseudo, 2) + 4.58 * Mathf.Pow((float)propseudo, 3);
 
-            double mod = 90.7 * propseudo - 242.2 * Mathf.Pow((float)propseudo, 2) + 42.2 * Mathf.Pow((float)propseudo, 3);
+            double mod = 90.7 * propseudo - 242.2 * Mathf.Pow((float)propseudo, 2) + 42.4 * Mathf.Pow((float)propseudo, 3);
 
             double exponente = 2.18 + 2.82 * propseudo;
             double funcion, adenominador, aDelta;
@@ -1644,7 +1644,7 @@ public class PVTYS: MonoBehaviour
 
             // The coefficients are quadratics in temperature (d2). The result is a quadratic in
             // pressure (d1).
-            aux1 = 2.12 + 3.45 * Mathf.Pow(10, -3) * d2 + 3.59 * Mathf.Pow(10, -5) * Mathf.Pow(d2,2);
+            aux1 = 2.12 + 3.45 * Mathf.Pow(10, -3) * d2 - 3.59 * Mathf.Pow(10, -5) * Mathf.Pow(d2,2);
 
             aux2 = 0.0107 - 5.26 * Mathf.Pow(10, -5) * d2 + 1.48 * Mathf.Pow(10, -7) * Mathf.Pow(d2, 2);
 

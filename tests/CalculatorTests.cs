@@ -49,8 +49,8 @@ public class CalculatorTests
     }
 
     [Theory]
-    [InlineData("30", 2700.1255)]  // 30 °API and below: 56.18, 0.84246, 10.393
-    [InlineData("31", 2479.5370)]  // above 30 °API: 27.624, 0.914328, 11.172
+    [InlineData("30", 2569.4943)]  // 30 °API and below: 27.624, 0.914328, 11.172
+    [InlineData("31", 2618.8930)]  // above 30 °API: 56.18, 0.84246, 10.393
     public void VazquezBeggsSwitchesCoefficientsAt30API(string api, double expected)
     {
         // A separator at 114.7 psia leaves the gas gravity as it is.
@@ -68,12 +68,21 @@ public class CalculatorTests
     }
 
     [Theory]
-    [InlineData("49", 10.1131)]
-    [InlineData("50", 8.8376)]
+    [InlineData("49", 13.7387)]
+    [InlineData("50", 12.0059)]
     public void OilSurfaceTensionSwitchesFitAtRs50(string rs, double expected)
     {
         var screen = Calculate("PVTYS", 6, 1, "20", "30", rs);
         Assert.Equal(expected, Result(screen), 0.001);
+    }
+
+    [Theory]
+    [InlineData(5, 1, "500", "2", 0.6063)]     // Beggs & Robinson: b = 5.44 (Rs + 150)^-0.338
+    [InlineData(5, 2, "500", "2", 0.6504)]     // Beal: 2.2e-7 Rs², Rs inside the powers of ten
+    [InlineData(15, 1, "3000", "200", 15.147)] // water: A = 2.12 + 3.45e-3 T - 3.59e-5 T²
+    public void PVTYSCorrelationsReadTheirInputsAsPublished(int property, int correlation, string first, string second, double expected)
+    {
+        Assert.Equal(expected, Result(Calculate("PVTYS", property, correlation, first, second)), 0.001);
     }
 
     [Fact]
