@@ -183,6 +183,8 @@ public class PVTYBS : MonoBehaviour
         //Botón para resolver
         public void Botonconvertir()
     {
+        // Emptied first, so a field that doesn't parse leaves no earlier result on show.
+        Resultado.text = "";
         if (var == 1)
         {
             //Correlaciones compresibilidad del aceite

@@ -370,6 +370,8 @@ public class PVTYS: MonoBehaviour
 
     public void Botonconvertir()
     {
+        // Emptied first, so a field that doesn't parse leaves no earlier result on show.
+        Resultado.text = "";
         // var values map one to one onto the entries of names.
         if (var == 1)
         {

@@ -297,6 +297,8 @@ public class Simulacion : MonoBehaviour
     /// </summary>
     public void Botonconvertir()
     {
+        // Emptied first, so a field that doesn't parse leaves no earlier result on show.
+        Resultado.text = "";
         if (var == 1) { Unadim(); }
 
         string InputString = c.ToString("f4");
@@ -343,12 +345,12 @@ public class Simulacion : MonoBehaviour
             datosocho();
             // Harmonic average of A·k over the two cell lengths, times 0.001127, divided by Bo·μ.
             // With equal A, k and dx on both sides it reduces to A·k/dx·0.001127/(Bo·μ).
-            c = ((2 * d1 * d2 * d3 * d4) / ((d1 * d2 * d5) + (d3 * d4 * d6))) * 0.001127 / (d7 * d8);
+            c = ((2 * d1 * d2 * d3 * d4) / ((d1 * d2 * d6) + (d3 * d4 * d5))) * 0.001127 / (d7 * d8);
         }
         if (uni == 6)
         {
             datosocho();
-            c = ((2* d1 * d2 * d3 * d4) / ((d1 * d2 * d5) + (d3 * d4 * d6))) * 0.001127 / (d7 * d8);
+            c = ((2* d1 * d2 * d3 * d4) / ((d1 * d2 * d6) + (d3 * d4 * d5))) * 0.001127 / (d7 * d8);
         }
         if (uni == 7)
         {
@@ -381,7 +383,7 @@ public class Simulacion : MonoBehaviour
         {
             datosseis();
             // Interior cell gravity term with a left and a right contribution.
-            c = -(d2 * d3 / 144) * (d4 - d5) + (d1 * d3 / 144) * (d5 - d6);
+            c = (d2 * d3 / 144) * (d4 - d5) - (d1 * d3 / 144) * (d5 - d6);
         }
         if (uni == 12)
         {

@@ -105,7 +105,7 @@ public class CalculatorTests
         var interior = GravityCell("G.P. Celda 2 a n-1", "2", "3", "62.4", "1010", "1000", "990");
         Assert.Contains("active: a1 a2 a3 a4 a5 a6\nhidden: a7 a8", interior.Show());
         Assert.Equal("Ingrese la Tx(i+1/2)", Line(interior, "z2"));
-        Assert.Equal(-4.3333, Result(interior), 0.0001);
+        Assert.Equal(4.3333, Result(interior), 0.0001);
 
         var last = GravityCell("G.P. Celda n", "2", "72", "1010", "1000", "5");
         Assert.Contains("active: a1 a2 a3 a4 a5\nhidden: a6 a7 a8", last.Show());
@@ -113,15 +113,24 @@ public class CalculatorTests
         Assert.Equal(-15, Result(last), 0.0001);
     }
 
+    [Theory]
+    [InlineData(5)]  // Trans. Izquierda
+    [InlineData(6)]  // Trans. Derecha
+    public void TransmissibilityPairsEachAkWithTheOtherCellLength(int quantity)
+    {
+        // A 100, k 50, dx 10 in cell i; A 100, k 200, dx 30 in its neighbour; Bo and viscosity 1.
+        var screen = Calculate("Simulacion", 1, quantity, "100", "50", "100", "200", "10", "30", "1", "1");
+        Assert.Equal(0.6440, Result(screen), 0.0001);
+    }
+
     [Fact]
-    public void EmptyInputThrowsAndLeavesTheResult()
+    public void EmptyInputThrowsAndEmptiesTheResult()
     {
         var screen = Calculate("PVTYS", 1, 1, "500", "0.8", "30", "200");
-        var before = Line(screen, "Resultado");
         screen.Step("c4=");
         screen.Step("Botonconvertir");
         Assert.StartsWith("FormatException:", Assert.Single(screen.Log));
-        Assert.Equal(before, Line(screen, "Resultado"));
+        Assert.DoesNotContain("Resultado:", screen.Show());
     }
 
     [Fact]
