@@ -19,7 +19,7 @@ public class ConversorTests
     }
 
     [Fact]
-    public void LimpiarRestoresThePromptAndEmptiesTheEntry()
+    public void LimpiarEmptiesTheEntryAndConvertingItThrows()
     {
         var screen = Convert(5, 1, "14.7");
         screen.Step("Limpiar");
@@ -27,13 +27,7 @@ public class ConversorTests
         Assert.Contains("Presione: Presione los números", shown);
         Assert.DoesNotContain("Dato:", shown);
         Assert.DoesNotContain("Resultado:", shown);
-    }
 
-    [Fact]
-    public void ConvertingAnEmptyEntryThrowsAndLeavesTheResult()
-    {
-        var screen = Convert(5, 1, "14.7");
-        screen.Step("Limpiar");
         screen.Step("Botonconvertir");
         Assert.StartsWith("FormatException:", Assert.Single(screen.Log));
         Assert.DoesNotContain("Resultado:", screen.Show());
