@@ -646,8 +646,8 @@ public class PVTYS: MonoBehaviour
             datosseis();
 
             // The coefficient set switches at 30 °API.
-            if (  d3  > 30 ) { aux1 = 56.18000030517578; aux2 = 0.8424599766731262; aux3 = 10.392999649047852; }
-            else { aux1 = 27.624000549316406; aux2 = 0.9143279790878296; aux3= 11.17199993133545;}
+            if (  d3  > 30 ) { aux1 = 56.18f; aux2 = 0.84246f; aux3 = 10.393f; }
+            else { aux1 = 27.624f; aux2 = 0.914328f; aux3= 11.172f;}
 
             // Gas gravity corrected to the separator. At a separator pressure of 114.7 the log
             // term is 0, so aux4 equals Yg.
