@@ -390,7 +390,7 @@ public class PVTYBS : MonoBehaviour
             datostres();
             // The exponent b depends only on pressure (field 2); the result then scales the base
             // viscosity by (P/Pb)^b. A Pb of zero makes the ratio infinite.
-            b = 2.6 * Mathf.Pow(d2, 1.187f) * Mathf.Pow(2.718182f, -11.513f - 8.98f * Mathf.Pow((float)10, -5) * d2);
+            b = 2.6 * Mathf.Pow(d2, 1.187f) * Mathf.Pow(2.718182f, -11.513f - 8.98f * Mathf.Pow(10, -5) * d2);
             c = d1 * Mathf.Pow(d2 / d3, (float)b);
         }
     }

@@ -1451,7 +1451,7 @@ public class PVTYS: MonoBehaviour
 
             // Explicit formula, no iteration. Example: Ppr 2, Tpr 1.5 gives 1 − 0.2381 + 0.0655 ≈
             // 0.827.
-            c = 1 - 3.53 * d1 / Mathf.Pow(10,0.9813F * (float)d2) + 0.274 * Mathf.Pow((float)d1, 2) / Mathf.Pow(10, 0.8157F * (float)  d2);
+            c = 1 - 3.53 * d1 / Mathf.Pow(10,0.9813F * d2) + 0.274 * Mathf.Pow(d1, 2) / Mathf.Pow(10, 0.8157F * d2);
 
         }
 
