@@ -287,12 +287,11 @@ public class Conversor : MonoBehaviour
         //Cuando el entrada agregue un numero, quitar el mensaje del presione
         Presione.text = "";
         //method for receiving input with button
-        string a = EventSystem.current.currentSelectedGameObject.name;
         // Each key's GameObject name is appended verbatim, so key objects must be named exactly by
         // the text they insert. Pressing keys named "1", "2" and "5" builds "125". Appending to a
         // null InputString yields just the new text.
-        InputString += a;
-        Dato.text = (InputString);
+        InputString += EventSystem.current.currentSelectedGameObject.name;
+        Dato.text = InputString;
     }
 
     /// <summary>
@@ -354,9 +353,8 @@ public class Conversor : MonoBehaviour
 
         // "f4" always prints four decimals with rounding. For example, 2.5 becomes "2.5000" and
         // 1/3 becomes "0.3333", using the current culture's decimal separator.
-        string x = b.ToString("f4");
         if (var != 0 && uni != 0)
-            Resultado.text = x;
+            Resultado.text = b.ToString("f4");
     }
 
     //Convertir

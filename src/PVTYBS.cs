@@ -223,8 +223,7 @@ public class PVTYBS : MonoBehaviour
         
         // Shows c with eight decimals. If var or uni is 0, no formula runs and the previous c is
         // displayed.
-        string resultado = c.ToString("f8");
-        Resultado.text = resultado;
+        Resultado.text = c.ToString("f8");
     }
 
     //Botón para espesificar variables

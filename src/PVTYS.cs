@@ -454,8 +454,7 @@ public class PVTYS: MonoBehaviour
 
         // The result is always written, with four decimals. If no branch set c, the previous
         // result (or 0) is shown again.
-        string s = c.ToString("f4");
-        Resultado.text = s;
+        Resultado.text = c.ToString("f4");
         
     }
 

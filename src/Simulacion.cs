@@ -301,8 +301,7 @@ public class Simulacion : MonoBehaviour
         Resultado.text = "";
         if (var == 1) { Unadim(); }
 
-        string InputString = c.ToString("f4");
-        Resultado.text = InputString;
+        Resultado.text = c.ToString("f4");
     }
 
     public void Botonaceptar()
