@@ -1399,14 +1399,14 @@ public class PVTYS: MonoBehaviour
 
             datosdos();
 
-            const float baux = 1F;
+            const float zc = 1F;
             const float error = 0.000001F;
             float dif = 1F;
             // propseudo is the reciprocal reduced temperature, 1/Tpr.
             double propseudo = 1 / d2;
-            double auxDivid = d1;
+            double Ppr = d1;
 
-            double A = -0.06125 * auxDivid * propseudo * Mathf.Pow(2.718182f, -1.2F * Mathf.Pow(1 - (float)propseudo, 2));
+            double A = -0.06125 * Ppr * propseudo * Mathf.Pow(2.718182f, -1.2F * Mathf.Pow(1 - (float)propseudo, 2));
 
             double a = 14.76 * propseudo - 9.76 * Mathf.Pow((float)propseudo, 2) + 4.58 * Mathf.Pow((float)propseudo, 3);
 
@@ -1415,7 +1415,7 @@ public class PVTYS: MonoBehaviour
             double exponente = 2.18 + 2.82 * propseudo;
             double funcion, adenominador, aDelta;
             // Starting reduced density, taken from the same expression with Z = 1.
-            double e = 0.06125 / baux * auxDivid * propseudo * Mathf.Pow(2.718182f, -1.2F * Mathf.Pow(1 - (float)propseudo, 2));
+            double e = 0.06125 / zc * Ppr * propseudo * Mathf.Pow(2.718182f, -1.2F * Mathf.Pow(1 - (float)propseudo, 2));
 
             // Newton iteration on the reduced density e. It stops when a step changes e by at most
             // 1e-6, and c is set on that pass only.
@@ -1435,7 +1435,7 @@ public class PVTYS: MonoBehaviour
 
                 else
                 {
-                    c = 0.06125 * auxDivid * propseudo / e * Mathf.Pow(2.718182f, -1.2F * Mathf.Pow(1 - (float)propseudo, 2));
+                    c = 0.06125 * Ppr * propseudo / e * Mathf.Pow(2.718182f, -1.2F * Mathf.Pow(1 - (float)propseudo, 2));
 
                 }
 
